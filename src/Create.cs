@@ -84,7 +84,7 @@ namespace CRUD
 
                 try
                 {
-                    SqlCommand cmd = new SqlCommand("insert into neboztik_hrobka(jmeno,prijmeni,datum_narozeni,datum_umrti,id_hrobka) values (@jmeno, @prijmeni, @rodne_prijemni, @datum_narozeni, @datum_umrti, @id_hrobka)");
+                    SqlCommand cmd = new SqlCommand("insert into neboztik_hrobka(jmeno,prijmeni,rodne_prijmeni,datum_narozeni,datum_umrti,id_hrobka) values (@jmeno, @prijmeni, @rodne_prijemni, @datum_narozeni, @datum_umrti, @id_hrobka)");
                     Parametr(cmd, "@jmeno", jmeno);
                     Parametr(cmd, "@prijmeni", prijmeni);
                     Parametr(cmd, "@rodne_prijemni", rodne_prijemni);

@@ -460,9 +460,7 @@ namespace CRUD
                         break;
 
                     case "4":
-                        // This menu is the delete branch even though its prompt text is the same
-                        // as the update menu's.
-                        Console.WriteLine("Zadejte kterou tabluku chcete upravit\n" + "     1 - neboztik\n" + "     2 - hrob\n" + "     3 - hrobka\n" + "     4 - umrtni_list\n" + "     5 - zamestnanec\n" + "     6 - funkce\n" + "Zadej pouze číslo");
+                        Console.WriteLine("Zadejte ze které tabulky chcete mazat\n" + "     1 - neboztik\n" + "     2 - hrob\n" + "     3 - hrobka\n" + "     4 - umrtni_list\n" + "     5 - zamestnanec\n" + "     6 - funkce\n" + "Zadej pouze číslo");
 
                         text = Console.ReadLine();
 

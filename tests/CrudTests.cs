@@ -68,6 +68,15 @@ namespace CRUD.Tests
         }
 
         [Fact]
+        public void Create_adds_a_deceased_to_a_tomb()
+        {
+            c.hrobka("C1");
+            c.neboztik_hrobka("Marie", "Nová", "Malá", "1940-02-02", "2021-01-01", "1");
+
+            Assert.Equal("1 Marie Nová Malá 1940-02-02 2021-01-01  1 \n", Screen(r.neboztik));
+        }
+
+        [Fact]
         public void Read_lists_every_row_id_first()
         {
             c.hrob("Navždy", "B3");
