@@ -22,7 +22,7 @@ namespace CRUD
 
             
 
-            // The loop ends only when this becomes true, which happens on menu choice "5".
+            // The loop ends only when this becomes true, which happens on menu choice "5" or at the end of input.
             bool menu = false;
 
 
@@ -513,8 +513,9 @@ namespace CRUD
                         break;
 
                     case "5":
+                    case null:
 
-                        // Returning from Main ends the program.
+                        // Returning from Main ends the program, also at the end of input.
                         menu = true;
 
                         break;

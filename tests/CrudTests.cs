@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -133,6 +134,14 @@ namespace CRUD.Tests
             Screen(() => Assert.Throws<Exception>(d.hrob), "1\n");
 
             Assert.Equal("1 Navždy B3 \n", Screen(r.hrob));
+        }
+
+        [Fact]
+        public void Menu_ends_at_the_end_of_input()
+        {
+            var main = Task.Run(() => Screen(() => typeof(Create).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] })));
+
+            Assert.True(main.Wait(TimeSpan.FromSeconds(10)));
         }
     }
 }
