@@ -28,6 +28,8 @@ namespace CRUD
 
             string s;
             string text;
+            string id;
+            string sloupec;
             string hodnota;
 
             string jmeno;
@@ -352,52 +354,49 @@ namespace CRUD
 
                                 Console.WriteLine();
                                 Console.WriteLine("Zadej id záznamu");
-                                // In the update branches, the variable epitaph holds the record id
-                                // and jmeno holds the column name. These variables are reused from
-                                // the create prompts and have nothing to do with their names here.
-                                epitaph = Console.ReadLine();
+                                id = Console.ReadLine();
 
                                 // The column name must match a real column of the chosen table,
                                 // otherwise the server rejects the statement.
                                 Console.WriteLine("Zadej jméno sloupce");
-                                jmeno = Console.ReadLine();
+                                sloupec = Console.ReadLine();
 
                                 Console.WriteLine("Zadej novou hodnotu sloupce");
                                 hodnota = Console.ReadLine();
 
                                 // The first argument is the record id, the second the column name
                                 // and the third the new value, in that order.
-                                u.neboztik(epitaph, jmeno, hodnota);
+                                u.neboztik(id, sloupec, hodnota);
 
                                 break;
                             case "2":
                                 r.hrob();
                                 Console.WriteLine();
                                 Console.WriteLine("Zadej id záznamu");
-                                epitaph = Console.ReadLine();
+                                id = Console.ReadLine();
 
                                 Console.WriteLine("Zadej jméno sloupce");
-                                jmeno = Console.ReadLine();
+                                sloupec = Console.ReadLine();
 
                                 Console.WriteLine("Zadej novou hodnotu sloupce");
                                 hodnota = Console.ReadLine();
 
-                                u.hrob(epitaph, jmeno, hodnota);
+                                u.hrob(id, sloupec, hodnota);
                                 break;
 
                             case "3":
                                 r.hrobka();
                                 Console.WriteLine();
                                 Console.WriteLine("Zadej id záznamu");
-                                epitaph = Console.ReadLine();
+                                id = Console.ReadLine();
 
                                 Console.WriteLine("Zadej jméno sloupce");
-                                jmeno = Console.ReadLine();
+                                sloupec = Console.ReadLine();
 
                                 Console.WriteLine("Zadej novou hodnotu sloupce");
                                 hodnota = Console.ReadLine();
 
-                                u.hrobka(epitaph, jmeno, hodnota);
+                                u.hrobka(id, sloupec, hodnota);
                                 break;
 
                             case "4":
@@ -405,15 +404,15 @@ namespace CRUD
                                 r.umrtni_list();
                                 Console.WriteLine();
                                 Console.WriteLine("Zadej id záznamu");
-                                epitaph = Console.ReadLine();
+                                id = Console.ReadLine();
 
                                 Console.WriteLine("Zadej jméno sloupce");
-                                jmeno = Console.ReadLine();
+                                sloupec = Console.ReadLine();
 
                                 Console.WriteLine("Zadej novou hodnotu sloupce");
                                 hodnota = Console.ReadLine();
 
-                                u.umrtni_list(epitaph, jmeno, hodnota);
+                                u.umrtni_list(id, sloupec, hodnota);
 
                                 break;
 
@@ -421,15 +420,15 @@ namespace CRUD
                                 r.zamestnanec();
                                 Console.WriteLine();
                                 Console.WriteLine("Zadej id záznamu");
-                                epitaph = Console.ReadLine();
+                                id = Console.ReadLine();
 
                                 Console.WriteLine("Zadej jméno sloupce");
-                                jmeno = Console.ReadLine();
+                                sloupec = Console.ReadLine();
 
                                 Console.WriteLine("Zadej novou hodnotu sloupce");
                                 hodnota = Console.ReadLine();
 
-                                u.zamestnanec(epitaph, jmeno, hodnota);
+                                u.zamestnanec(id, sloupec, hodnota);
 
                                 break;
 
@@ -437,15 +436,15 @@ namespace CRUD
                                 r.funkce();
                                 Console.WriteLine();
                                 Console.WriteLine("Zadej id záznamu");
-                                epitaph = Console.ReadLine();
+                                id = Console.ReadLine();
 
                                 Console.WriteLine("Zadej jméno sloupce");
-                                jmeno = Console.ReadLine();
+                                sloupec = Console.ReadLine();
 
                                 Console.WriteLine("Zadej novou hodnotu sloupce");
                                 hodnota = Console.ReadLine();
 
-                                u.funkce(epitaph, jmeno, hodnota);
+                                u.funkce(id, sloupec, hodnota);
                                 break;
 
                             default:
